@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class BGM : MonoBehaviour {
+	public static BGM instance;
+
+	public bool isds=true;   //自己销毁
+
+	public static bool haveBGM=false;
+
+	void Awake(){
+
+		instance=this;
+
+		// A copy loaded by a later scene destroys itself, keeping the first track.
+		if(haveBGM==true&&isds==true){
+			Destroy(this.gameObject);
+		}
+	}
+
+	void Start(){
+
+		DontDestroyOnLoad(this.gameObject);
+		
+		haveBGM=true;
+
+		isds=false;
+	}
+
+	void Update(){
+	}
+
+}
