@@ -9,11 +9,11 @@ public class BGM : MonoBehaviour {
 
 	void Awake(){
 
-		instance=this;
-
 		// A copy loaded by a later scene destroys itself, keeping the first track.
 		if(haveBGM==true&&isds==true){
 			Destroy(this.gameObject);
+		}else{
+			instance=this;
 		}
 	}
 

@@ -10,6 +10,7 @@ public class GameTests {
 	[Fact]
 	public void Music () {
 		Load();
+		AudioController.bgm = null;
 		Load();
 		Assert.Same(AudioController.bgm, Engine.components.OfType<BGM>().Single().GetComponent<AudioSource>());
 	}
