@@ -1,6 +1,5 @@
 using UnityEngine;
 
-// Plays the host's part.
 static class Example {
 	internal static void LoadScene () {
 		Engine.LoadScene();
