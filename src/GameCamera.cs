@@ -21,15 +21,15 @@ public class GameCamera : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		float ad = 0f;
+		float backOff = 0f;
 		if (Player.instance.transform.position.z < -9f) 
 		{
-			// The camera backs off by the player's overshoot: z = -11 gives ad = 2, camera z =
+			// The camera backs off by the player's overshoot: z = -11 gives backOff = 2, camera z =
 			// -12.
-			ad = -9f - Player.instance.transform.position.z;
+			backOff = -9f - Player.instance.transform.position.z;
 		}
 
-		transform.position = new Vector3 (0f, Player.instance.transform.position.y + spacing, -10f-ad);
+		transform.position = new Vector3 (0f, Player.instance.transform.position.y + spacing, -10f-backOff);
 	}
 
 	internal void CameraShock(){
